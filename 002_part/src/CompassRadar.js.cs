@@ -1,0 +1,16 @@
+using System;
+
+[Serializable]
+public enum radarLocationValues
+{
+	topLeft,
+	topCenter,
+	topRight,
+	middleLeft,
+	middleCenter,
+	middleRight,
+	bottomLeft,
+	bottomCenter,
+	bottomRight,
+	custom,
+}
