@@ -89,7 +89,7 @@ public class GuiControllerHorse : MonoBehaviour
 		}
 	}
 	void MissionCompleteDialogueApear() {
-		if (LevelSelection_Script.modeSelection == "Tournament") {
+		if (LevelSelection_Scriptupdate.modeSelection == "Tournament") {
 			// Moves the round up by one, stopping at 5; a round value outside 1 to 4 is left
 			// unchanged.
 			if (PlayerPrefs.GetInt ("round") == 1) {
@@ -178,7 +178,7 @@ public class GuiControllerHorse : MonoBehaviour
 			} else if (btnName == "Menu") {
 				
 				// Menu only sets a field here; the scene change depends on code that reads it.
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}
@@ -198,7 +198,7 @@ public class GuiControllerHorse : MonoBehaviour
 				loadingPanel.SetActive(true);
 			} else if (btnName == "Menu") {
 				Time.timeScale = 1;//important to call other scenes
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}
@@ -211,7 +211,7 @@ public class GuiControllerHorse : MonoBehaviour
 				Application.LoadLevel (Application.loadedLevel);
 				loadingPanel.SetActive(true);
 			} else if (btnName == "Menu") {
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}

@@ -83,7 +83,7 @@ public class GuiControllerTiger : MonoBehaviour
 	}
 	void MissionCompleteDialogueApear()
 	{
-		if (LevelSelection_Script.modeSelection == "Tournament") {
+		if (LevelSelection_Scriptupdate.modeSelection == "Tournament") {
 			// Raises the saved round from 1 to 4 by one, so it never goes past 5.
 			if (PlayerPrefs.GetInt ("round") == 1) {
 				PlayerPrefs.SetInt ("round", 2);
@@ -163,7 +163,7 @@ public class GuiControllerTiger : MonoBehaviour
 				loadingPanel.SetActive(true);
 			} else if (btnName == "Menu") {
 				
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}
@@ -182,7 +182,7 @@ public class GuiControllerTiger : MonoBehaviour
 			} else if (btnName == "Menu") {
 				// A scene loaded while the time scale is 0 would start frozen.
 				Time.timeScale = 1;//important to call other scenes
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}
@@ -194,7 +194,7 @@ public class GuiControllerTiger : MonoBehaviour
 				Application.LoadLevel (Application.loadedLevel);
 				loadingPanel.SetActive(true);
 			} else if (btnName == "Menu") {
-				LevelSelection_Script.loadedLevelName = "Menu";
+				LevelSelection_Scriptupdate.loadedLevelName = "Menu";
 				loadingPanel.SetActive(true);
 			}
 		}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BombDisposeTimer : MonoBehaviour
+{
+	public static float activationTime;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class HurdleDetection : MonoBehaviour
+{
+	public static float num;
+}

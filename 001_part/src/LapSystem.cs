@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LapSystem : MonoBehaviour
+{
+	public static int Lnum;
+}

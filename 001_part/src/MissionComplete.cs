@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MissionComplete : MonoBehaviour
+{
+	public static int missionCompleteBonus;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerSelection_Script : MonoBehaviour
+{
+	public static int BIKEIndex;
+}

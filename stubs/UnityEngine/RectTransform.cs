@@ -1,0 +1,7 @@
+// Stand-in for Unity's RectTransform, the transform of a UI object.
+namespace UnityEngine
+{
+	public sealed class RectTransform : Transform
+	{
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Unity's Texture2D, a blank image of the given size.
+namespace UnityEngine
+{
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height)
+		{
+		}
+	}
+}
