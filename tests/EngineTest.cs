@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,5 +20,19 @@ public abstract class EngineTest
 	protected static RectTransform Rect(string name)
 	{
 		return Make<RectTransform>(name);
+	}
+
+	// A level button as the scenes have it: locked, with a button as its first child.
+	protected static Button LevelButton(string name)
+	{
+		Button button = Make<Button>(name);
+		button.interactable = false;
+		Make<Button>(name + " child").transform.parent = button.transform;
+		return button;
+	}
+
+	protected static float Scale(string name)
+	{
+		return GameObject.Find(name).transform.localScale.x;
 	}
 }
