@@ -5,6 +5,5 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1;
-		public static float time { get { return (float)Engine.clock; } }
 	}
 }
