@@ -17,6 +17,14 @@ public abstract class EngineTest
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	// A collider with that tag, as the engine's physics hands it to a trigger.
+	protected static Collider Touching(string tag)
+	{
+		Collider col = Make<Collider>(tag);
+		col.tag = tag;
+		return col;
+	}
+
 	protected static RectTransform Rect(string name)
 	{
 		return Make<RectTransform>(name);

@@ -5,13 +5,6 @@ using Xunit;
 
 public class RaceObjectTests : EngineTest
 {
-	static Collider Touching(string tag)
-	{
-		Collider col = Make<Collider>(tag);
-		col.tag = tag;
-		return col;
-	}
-
 	static void Near(Vector3 expected, Vector3 actual)
 	{
 		Assert.True((expected - actual).magnitude < 0.01f, "expected " + expected + ", got " + actual);

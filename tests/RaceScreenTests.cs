@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Heyzap;
 using UnityEngine;
 using UnityEngine.UI;
@@ -24,14 +25,26 @@ public class RaceScreenTests : EngineTest
 		return gui;
 	}
 
+	// The race flags are GuiController's, which each race screen inherits.
+	static FieldInfo Flag(Type type, string name)
+	{
+		return type.GetField(name, BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
+	}
+
 	static void Set(Type type, string name, object value)
 	{
-		type.GetField(name).SetValue(null, value);
+		Flag(type, name).SetValue(null, value);
 	}
 
 	static object Get(Type type, string name)
 	{
-		return type.GetField(name).GetValue(null);
+		return Flag(type, name).GetValue(null);
+	}
+
+	// An enemy of the race, with what CollisionDetection looks up on it.
+	static GameObject Enemy()
+	{
+		return new GameObject("Enemy", typeof(Animator), typeof(AudioSource), typeof(CollisionDetection));
 	}
 
 	[Theory]
@@ -63,6 +76,7 @@ public class RaceScreenTests : EngineTest
 	public void UpdateShowsTheScoresAndTheGameOverScreenThenAnAd(Type type)
 	{
 		dynamic gui = RaceScreen(type);
+		GameObject enemy = Enemy();
 		BombDisposeTimer.activationTime = 12.9f;
 		MissionComplete.missionCompleteBonus = 40;
 		PlayerPrefs.SetInt("TotalCoins", 300);
@@ -75,10 +89,11 @@ public class RaceScreenTests : EngineTest
 		Engine.Frame();
 		Assert.True(gui.PausePanel.activeSelf);
 		Set(type, "pause", false);
-		Set(type, "gameOver", true);
+		enemy.SendMessage("OnTriggerStay", Touching("Destination"));
 		Engine.Frame();
 		Assert.False(gui.PausePanel.activeSelf || gui.GamePlayPanel.activeSelf);
 		Assert.True(gui.Cam.activeSelf && gui.GameOverPanel.activeSelf);
+		Assert.Equal("Enemy escaped !", gui.gameOverReasonText.text);
 		Assert.Equal(0, admob.interstitialShows);
 		Engine.Run(3);
 		Assert.True(admob.interstitialShows > 0);
@@ -90,10 +105,13 @@ public class RaceScreenTests : EngineTest
 	public void MissionCompleteMovesTheTournamentOnAndShowsThePanelThenAnAd(Type type)
 	{
 		dynamic gui = RaceScreen(type);
+		GameObject enemy = Enemy();
 		LevelSelection_Scriptupdate.modeSelection = "Tournament";
 		PlayerPrefs.SetInt("round", 4);
 		Engine.Frame();
-		Set(type, "missionComplete", true);
+		Collider dog = Touching("Player");
+		dog.gameObject.AddComponent<Animation>().Play("Attack2");
+		enemy.SendMessage("OnTriggerStay", dog);
 		Engine.Frame();
 		Assert.False(gui.PausePanel.activeSelf || gui.GamePlayPanel.activeSelf);
 		Assert.True(gui.Cam.activeSelf);

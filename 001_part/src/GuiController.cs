@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GuiController : MonoBehaviour
 {
-	// Its own static copies of the race flags, apart from the horse and tiger controllers' ones.
+	// The race flags, shared by the horse and tiger controllers and the race objects that set them.
 	public static bool gameOver;
 	public static bool missionComplete;
 	public static string strGameOverReason;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Heyzap;
 
-public class GuiControllerHorse : MonoBehaviour
+public class GuiControllerHorse : GuiController
 {
 	//heyzap
 	public  string gameId    = "YOUR_HEYZAP_GAME_ID";
@@ -10,8 +10,6 @@ public class GuiControllerHorse : MonoBehaviour
 	/// These flags are static, so every scene shares them, and Start resets them when a scene
 	/// loads.
 	/// </summary>
-	public  static bool gameOver;
-	public  static bool missionComplete;
 	public  static bool pause = false;
 	
 	public GameObject loadingPanel; 
@@ -26,7 +24,6 @@ public class GuiControllerHorse : MonoBehaviour
 	public UnityEngine.UI.Text timeBonusText;
 	public UnityEngine.UI.Text totalScoreText;
 	public UnityEngine.UI.Text gameOverReasonText;
-	public	 static  string strGameOverReason;
 	bool isMissionCompleteApear;
 	public	 static  bool isPauseOpen;
 	public	 static  bool isPauseClose;

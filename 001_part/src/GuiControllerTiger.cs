@@ -2,16 +2,14 @@ using UnityEngine;
 using System.Collections;
 using Heyzap;
 
-public class GuiControllerTiger : MonoBehaviour
+public class GuiControllerTiger : GuiController
 {
 	//heyzap
 	public  string gameId    = "YOUR_HEYZAP_GAME_ID";
 	/// <summary>
-	/// Uses the same flags and flow as the horse controller but keeps its own static copies of
-	/// them.
+	/// Uses the same flags and flow as the horse controller: the race flags are GuiController's,
+	/// and pause is its own.
 	/// </summary>
-	public  static bool gameOver;
-	public  static bool missionComplete;
 	public  static bool pause = false;
 	
 	public GameObject loadingPanel; 
@@ -26,7 +24,6 @@ public class GuiControllerTiger : MonoBehaviour
 	public UnityEngine.UI.Text timeBonusText;
 	public UnityEngine.UI.Text totalScoreText;
 	public	UnityEngine.UI.Text gameOverReasonText;
-	public	 static  string strGameOverReason;
 	bool isMissionCompleteApear;
 	public	 static  bool isPauseOpen;
 	public	 static  bool isPauseClose;
