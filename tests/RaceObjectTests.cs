@@ -161,7 +161,7 @@ public class RaceObjectTests : EngineTest
 			new Touch { position = new Vector2(275, 50), phase = TouchPhase.Moved });
 		Engine.Frame();
 		Vector3 heading = new Vector3(0.8f, 0, 0.3f).normalized;
-		Near(heading * (6 * 0.8f * Engine.step) + Physics.gravity, bot.transform.position);
+		Near((heading * (6 * 0.8f) + Physics.gravity) * Engine.step, bot.transform.position);
 		Near(heading, bot.botTransform.forward);
 		Near(new Vector3(75, 1.3f, 0), bot.targetTrans.position);
 		Near(new Vector3(75, 1.3f, 0).normalized, bot.newTransform.forward);

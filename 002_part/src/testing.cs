@@ -45,7 +45,7 @@ public class testing : MonoBehaviour
 		// moves at speed*0.8.
 		val *= speed * ((!(val2.x <= val2.y)) ? val2.x : val2.y);
 		val *= Time.deltaTime;
-		val += Physics.gravity;
+		val += Physics.gravity * Time.deltaTime;
 		character.Move(val);
 		FaceMovementDirection();
 		Vector2 position = rotateJoystick.position;
