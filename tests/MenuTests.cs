@@ -145,7 +145,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void AccessoryButtonsShareOneToggleAndShowTheirOwnColours()
+	public void AccessoryButtonsToggleEachItemAndShowTheirOwnColours()
 	{
 		RectTransform shoes = Rect("ShoesColors"), glasses = Rect("GlassesColors"), waist = Rect("WaistColors");
 		WatchToUnlock menu = Menu();
@@ -154,7 +154,7 @@ public class MenuTests : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("Shoes"));
 		Assert.Equal(new[] { 1f, 0f, 0f }, new[] { shoes.localScale.x, glasses.localScale.x, waist.localScale.x });
 		menu.Glasses();
-		Assert.Equal(2, PlayerPrefs.GetInt("Glasses"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Glasses"));
 		Assert.Equal(new[] { 0f, 1f, 0f }, new[] { shoes.localScale.x, glasses.localScale.x, waist.localScale.x });
 		menu.Waist();
 		Assert.Equal(1, PlayerPrefs.GetInt("Waist"));

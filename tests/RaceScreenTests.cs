@@ -95,8 +95,8 @@ public class RaceScreenTests : EngineTest
 		Assert.True(gui.Cam.activeSelf && gui.GameOverPanel.activeSelf);
 		Assert.Equal("Enemy escaped !", gui.gameOverReasonText.text);
 		Assert.Equal(0, admob.interstitialShows);
-		Engine.Run(3);
-		Assert.True(admob.interstitialShows > 0);
+		Engine.Run(5);
+		Assert.Equal(1, admob.interstitialShows);
 	}
 
 	[Theory]

@@ -25,6 +25,7 @@ public class GuiControllerHorse : GuiController
 	public UnityEngine.UI.Text totalScoreText;
 	public UnityEngine.UI.Text gameOverReasonText;
 	bool isMissionCompleteApear;
+	bool isGameOverApear;
 	public	 static  bool isPauseOpen;
 	public	 static  bool isPauseClose;
 	public float letterPause = 0.2f;
@@ -52,12 +53,13 @@ public class GuiControllerHorse : GuiController
 		gameOver = false;
 		missionComplete = false;
 		isMissionCompleteApear = false;
+		isGameOverApear = false;
 		PlayerPrefs.SetInt ("missionComplete", 0);
 	}
 	
 	/// <summary>
-	/// Runs every frame from Update, so while gameOver is true both Invoke calls are queued again
-	/// on every frame.
+	/// Runs every frame from Update; the flags make sure each screen and its ad are scheduled only
+	/// once.
 	/// </summary>
 	void GameManager()
 	{
@@ -67,12 +69,16 @@ public class GuiControllerHorse : GuiController
 			PausePanel.SetActive(false);
 			GamePlayPanel.SetActive(false);
 			Cam.SetActive(true);
-			// Invoke looks for a method by this name; there is none in this class, so nothing
-			// runs.
-			Invoke ("GameOverPanel", 2);
-			GameOverPanel.SetActive(true);
-			
-			Invoke ("show_admob", 3);
+			// This flag makes sure the game over screen and its ad are scheduled only once.
+			if (!isGameOverApear) {
+				isGameOverApear = true;
+				// Invoke looks for a method by this name; there is none in this class, so nothing
+				// runs.
+				Invoke ("GameOverPanel", 2);
+				GameOverPanel.SetActive(true);
+				
+				Invoke ("show_admob", 3);
+			}
 		} else if (missionComplete) {
 			PausePanel.SetActive(false);
 			GamePlayPanel.SetActive(false);

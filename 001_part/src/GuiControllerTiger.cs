@@ -25,6 +25,7 @@ public class GuiControllerTiger : GuiController
 	public UnityEngine.UI.Text totalScoreText;
 	public	UnityEngine.UI.Text gameOverReasonText;
 	bool isMissionCompleteApear;
+	bool isGameOverApear;
 	public	 static  bool isPauseOpen;
 	public	 static  bool isPauseClose;
 	public float letterPause = 0.2f;
@@ -49,6 +50,7 @@ public class GuiControllerTiger : GuiController
 		gameOver = false;
 		missionComplete = false;
 		isMissionCompleteApear = false;
+		isGameOverApear = false;
 		PlayerPrefs.SetInt ("missionComplete", 0);
 	}
 	
@@ -60,12 +62,15 @@ public class GuiControllerTiger : GuiController
 			PausePanel.SetActive(false);
 			GamePlayPanel.SetActive(false);
 			Cam.SetActive(true);
-			// No method by this name exists, so this Invoke does nothing; while gameOver is true
-			// the ad is scheduled again every frame.
-			Invoke ("GameOverPanel", 2);
-			GameOverPanel.SetActive(true);
-			
-			Invoke ("show_admob", 3);
+			// Makes sure the screen and its ad are scheduled only once for each scene load.
+			if (!isGameOverApear) {
+				isGameOverApear = true;
+				// No method by this name exists, so this Invoke does nothing.
+				Invoke ("GameOverPanel", 2);
+				GameOverPanel.SetActive(true);
+				
+				Invoke ("show_admob", 3);
+			}
 		} else if (missionComplete) {
 			PausePanel.SetActive(false);
 			GamePlayPanel.SetActive(false);

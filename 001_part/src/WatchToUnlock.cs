@@ -387,12 +387,11 @@ public class WatchToUnlock : MonoBehaviour {
 	{
 		str = "Shoes";
 
-		// toogle is one flag shared by Shoes, Glasses and Waist, so tapping a different item flips
-		// the state left by the previous one. With toogle true the value 1 is stored, otherwise 2.
-		// Start resets toogle to false, so the first tap stores 1.
-		toogle = !toogle;
+		// Each item flips its own flag. With the flag true the value 1 is stored, otherwise 2.
+		// Start resets the flags to false, so the first tap on an item stores 1.
+		shoes = !shoes;
 
-		if (!toogle) {
+		if (!shoes) {
 			PlayerPrefs.SetInt ("Shoes", 2);
 
 		} else {
@@ -421,9 +420,9 @@ public class WatchToUnlock : MonoBehaviour {
 	{
 		str = "Glasses";
 
-		toogle = !toogle;
+		glasses = !glasses;
 
-		if (!toogle) {
+		if (!glasses) {
 			PlayerPrefs.SetInt ("Glasses", 2);
 
 		} else {
@@ -452,9 +451,9 @@ public class WatchToUnlock : MonoBehaviour {
 	{
 		str = "Waist";
 
-		toogle = !toogle;
+		vests = !vests;
 
-		if (!toogle) {
+		if (!vests) {
 			PlayerPrefs.SetInt ("Waist", 2);
 
 		} else {
@@ -585,7 +584,8 @@ public class WatchToUnlock : MonoBehaviour {
 	public void Claim()
 	{
 		// The coins are paid 2 seconds later so the coin animation can play first. A second tap
-		// inside that window schedules a second payment of 50.
+		// inside that window replaces the payment already scheduled.
+		CancelInvoke ("BonusCoins");
 		Invoke ("BonusCoins", 2f);
 
 		if (GameObject.Find ("coin")) {

@@ -14,8 +14,8 @@ public class star : MonoBehaviour {
 
 
 		cube.SetActive (true);
-		// Each collision starts its own timer, so an earlier timer can hide the cube before a
-		// later one has run its 2 seconds.
+		// A new collision stops the earlier timer, so the cube stays for 2 seconds after the latest.
+		StopAllCoroutines ();
 		StartCoroutine (wait ());
 		}
 	IEnumerator wait(){

@@ -1,5 +1,5 @@
 // Stand-in for Unity's MonoBehaviour: Invoke, InvokeRepeating and StartCoroutine on scaled time,
-// run by the frames of Engine.
+// run by the frames of Engine, and CancelInvoke and StopAllCoroutines to drop them.
 using System.Collections;
 using System.Reflection;
 
@@ -25,9 +25,19 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Call { owner = this, method = method, at = Engine.clock + time, every = repeatRate });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invokes.RemoveAll(call => call.owner == this && call.method.Name == methodName);
+		}
+
 		public void StartCoroutine(IEnumerator routine)
 		{
 			Engine.Step(new Engine.Routine { owner = this, body = routine });
+		}
+
+		public void StopAllCoroutines()
+		{
+			Engine.routines.RemoveAll(r => r.owner == this);
 		}
 	}
 }
