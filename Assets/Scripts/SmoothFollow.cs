@@ -5,7 +5,7 @@ using UnityEngine;
 public class SmoothFollow : MonoBehaviour
 {
 
-	public UnityEngine.Transform target;
+	public Transform target;
 
 	public float distance = 10f;
 
@@ -16,7 +16,7 @@ public class SmoothFollow : MonoBehaviour
 	public float heightDamping = 2f;
 
 	public float rotationDamping = 3f;
-	public UnityEngine.Transform[] Dogs;
+	public Transform[] Dogs;
 	public virtual void Awake()
 	{
 		// Checks run in order, so if several GO flags are 1, the highest-numbered one wins. Dogs
@@ -67,32 +67,31 @@ public class SmoothFollow : MonoBehaviour
 		{
 			target = Dogs[4].transform;
 		}
-		float y = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float y2 = ((Component)(object)transform).transform.eulerAngles.y;
-		float num2 = ((Component)(object)transform).transform.position.y;
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
 		// Damping times deltaTime is the lerp fraction. With rotationDamping 3 and a 0.02 s step,
 		// 6% of the remaining yaw gap closes per step.
-		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
-		num2 = Mathf.Lerp(num2, num, heightDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler(0f, y2, 0f);
-		((Transform)(object)transform).transform.position = target.position;
-		((Transform)(object)transform).transform.position = ((Transform)(object)transform).transform.position - quaternion * Vector3.forward * distance;
-		float num3;
-		((Transform)(object)transform).transform.position =  (
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0f, currentRotationAngle, 0f);
+		transform.position = target.position;
+		transform.position = transform.position - currentRotation * Vector3.forward * distance;
+		transform.position =
 			new Vector3(
-				((Transform)(object)transform).transform.position.x,
-				num3 = num2,
-				((Transform)(object)transform).transform.position.z));
+				transform.position.x,
+				currentHeight,
+				transform.position.z);
 		// The aim point is raised by height*targetHeightRatio (2.5 with defaults) above the
 		// Rigidbody's center of mass when one exists.
-		if ((UnityEngine.Object)((Component)target).GetComponent<Rigidbody>() != null)
+		if (target.GetComponent<Rigidbody>() != null)
 		{
-			((Transform)(object)transform).transform.LookAt(((Component)target).GetComponent<Rigidbody>().worldCenterOfMass + Vector3.up * height * targetHeightRatio);
+			transform.LookAt(target.GetComponent<Rigidbody>().worldCenterOfMass + Vector3.up * height * targetHeightRatio);
 		}
 		else
 		{
-			((Transform)(object)transform).transform.LookAt(target.position + Vector3.up * height * targetHeightRatio);
+			transform.LookAt(target.position + Vector3.up * height * targetHeightRatio);
 		}
 	}
 

@@ -5,7 +5,7 @@ using UnityEngine;
 public class SmoothFollow1 : MonoBehaviour
 {
 
-	public UnityEngine.Transform target;
+	public Transform target;
 
 	public float distance = 10f;
 
@@ -33,22 +33,21 @@ public class SmoothFollow1 : MonoBehaviour
 		{
 			return;
 		}
-		float y = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float y2 = transform.eulerAngles.y;
-		float num2 = transform.position.y;
-		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
-		num2 = Mathf.Lerp(num2, num, heightDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler(0f, y2, 0f);
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0f, currentRotationAngle, 0f);
 		// The camera is placed behind the target at the damped yaw, then only its height is
 		// replaced by the damped value.
 		transform.position = target.position;
-		transform.position = transform.position - quaternion * Vector3.forward * distance;
-		float num3;
-		transform.position = 
+		transform.position = transform.position - currentRotation * Vector3.forward * distance;
+		transform.position =
 			new Vector3(
 				transform.position.x,
-				num3 = num2,
+				currentHeight,
 				transform.position.z);
 		if (target.GetComponent<Rigidbody>() != null)
 		{
