@@ -20,7 +20,7 @@ public class TimedObjectDestructor : MonoBehaviour
 		{
 			transform.DetachChildren();
 		}
-		UnityEngine.Object.DestroyObject(((Component)(object)this).gameObject);
+		UnityEngine.Object.DestroyObject(gameObject);
 	}
 
 	public virtual void Main()

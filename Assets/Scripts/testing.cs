@@ -7,46 +7,46 @@ public class testing : MonoBehaviour
 {
 
 	public Joystick moveJoystick;
-	public UnityEngine.Transform cameraTransform;
+	public Transform cameraTransform;
 	public float speed = 6;
-	private UnityEngine.Transform thisTransform;
+	private Transform thisTransform;
 	private CharacterController character;
-	public UnityEngine.Transform newTransform;
+	public Transform newTransform;
 	public Joystick rotateJoystick;
 	public Vector2 rotationSpeed = new Vector2( 50, 50 );
-	public UnityEngine.Transform botTransform;
-	public UnityEngine.Transform targetTrans;
+	public Transform botTransform;
+	public Transform targetTrans;
 	public void		Start()
 	{
-		thisTransform = ((Component)(object)this).GetComponent(typeof(UnityEngine.Transform)) as UnityEngine.Transform;
-		character = ((Component)(object)this).GetComponent(typeof(CharacterController)) as CharacterController;
+		thisTransform = GetComponent(typeof(Transform)) as Transform;
+		character = GetComponent(typeof(CharacterController)) as CharacterController;
 
 	}
 
 	public virtual void FaceMovementDirection()
 	{
-		Vector3 val = character.velocity;
-		val.y = 0;
+		Vector3 horizontalVelocity = character.velocity;
+		horizontalVelocity.y = 0;
 		// Facing updates only above 0.1 units per second of horizontal speed, so a near-stopped
 		// character keeps its last heading.
-		if (!((double)val.magnitude <= 0.10000000149011612))
+		if (!(horizontalVelocity.magnitude <= 0.1f))
 		{
-			botTransform.forward = val.normalized * 180f;
+			botTransform.forward = horizontalVelocity.normalized * 180f;
 		}
 	}
 	
 	public  void	Update()
 	{
-		Vector3 val = cameraTransform.TransformDirection(new Vector3(moveJoystick.position.x, 0f, moveJoystick.position.y));
-		val.y = 0;
-		val.Normalize();
-		Vector2 val2 = new Vector2(Mathf.Abs(moveJoystick.position.x), Mathf.Abs(moveJoystick.position.y));
+		Vector3 movement = cameraTransform.TransformDirection(new Vector3(moveJoystick.position.x, 0f, moveJoystick.position.y));
+		movement.y = 0;
+		movement.Normalize();
+		Vector2 absJoyPos = new Vector2(Mathf.Abs(moveJoystick.position.x), Mathf.Abs(moveJoystick.position.y));
 		// Speed is scaled by the larger absolute stick axis. For example, a stick at (0.8, 0.3)
 		// moves at speed*0.8.
-		val *= speed * ((!(val2.x <= val2.y)) ? val2.x : val2.y);
-		val *= Time.deltaTime;
-		val += Physics.gravity * Time.deltaTime;
-		character.Move(val);
+		movement *= speed * ((!(absJoyPos.x <= absJoyPos.y)) ? absJoyPos.x : absJoyPos.y);
+		movement *= Time.deltaTime;
+		movement += Physics.gravity * Time.deltaTime;
+		character.Move(movement);
 		FaceMovementDirection();
 		Vector2 position = rotateJoystick.position;
 		// The target is held at height 1.3, with the stick offset scaled by 150.
